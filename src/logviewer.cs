@@ -54,7 +54,8 @@ namespace edam_logviewer
                 // would not be painted at all.
                 fExecute.label_execute.Update();
 
-                listView_logviewer.Items.Clear();
+                // Items.Clear() throws on a virtual list under Mono and does nothing on .NET.
+                if (!listView_logviewer.VirtualMode) listView_logviewer.Items.Clear();
 
                 // raid.log チェック
                 string filename = "..\\server\\raid.log";
@@ -218,12 +219,13 @@ namespace edam_logviewer
 
 	private void listView_logviewer_Virtual(object sender, RetrieveVirtualItemEventArgs e)
 	{
-	    // While lvi is empty, e.Item is left unset. This covers requests made under the preset
-	    // size before any entries are loaded.
+	    // While lvi is empty, an empty item is handed. This covers requests made under the preset
+	    // size before any entries are loaded (Mono makes them while the handle is created).
 	    if (lvi.Count > 0)
 	    {
             	e.Item = lvi[e.ItemIndex];     
             }
+	    else e.Item = new ListViewItem();
 	}
 
 	private void refleshRToolStripMenuItem_Click(object sender, EventArgs e)
