@@ -329,6 +329,9 @@ namespace edam_logviewer
 
         private void contextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Show() below raises Opening again under Mono; that inner call returns at once.
+            if (menu_showing) return;
+            menu_showing = true;
             if (listView_logviewer.SelectedIndices.Count == 1)
             {
                 // The value 1 comes from Apps or Shift+F10 and places the menu at the row, offset
@@ -351,6 +354,7 @@ namespace edam_logviewer
             {
                 e.Cancel = true;
             }
+            menu_showing = false;
         }
 
         private void listView_logviewer_SelectedIndexChanged(object sender, EventArgs e)
@@ -374,6 +378,8 @@ namespace edam_logviewer
         private fm_evtdlg fmevt = null;
 
         private int mark_menu_position = 0;
+
+        private bool menu_showing = false;
 
         private Point p;
 
