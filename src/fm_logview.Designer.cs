@@ -368,4 +368,122 @@ namespace edam_logviewer
         private System.Windows.Forms.PictureBox pictureBox1;
 
     }
+
+    public partial class fm_evtdlg : System.Windows.Forms.Form
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナで生成されたコード
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fm_evtdlg));
+            this.label_date = new System.Windows.Forms.Label();
+            this.label_time = new System.Windows.Forms.Label();
+            this.label_type = new System.Windows.Forms.Label();
+            this.label_id = new System.Windows.Forms.Label();
+            this.label_desc = new System.Windows.Forms.Label();
+            this.textBox_date = new System.Windows.Forms.TextBox();
+            this.textBox_time = new System.Windows.Forms.TextBox();
+            this.textBox_type = new System.Windows.Forms.TextBox();
+            this.textBox_id = new System.Windows.Forms.TextBox();
+            this.textBox_desc = new System.Windows.Forms.TextBox();
+            this.button_close = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label_date, label_time, label_type, label_id, label_desc
+            // 
+            resources.ApplyResources(this.label_date, "label_date");
+            this.label_date.Name = "label_date";
+            resources.ApplyResources(this.label_time, "label_time");
+            this.label_time.Name = "label_time";
+            resources.ApplyResources(this.label_type, "label_type");
+            this.label_type.Name = "label_type";
+            resources.ApplyResources(this.label_id, "label_id");
+            this.label_id.Name = "label_id";
+            resources.ApplyResources(this.label_desc, "label_desc");
+            this.label_desc.Name = "label_desc";
+            // 
+            // textBox_date, textBox_time, textBox_type, textBox_id
+            // 
+            resources.ApplyResources(this.textBox_date, "textBox_date");
+            this.textBox_date.Name = "textBox_date";
+            this.textBox_date.ReadOnly = true;
+            resources.ApplyResources(this.textBox_time, "textBox_time");
+            this.textBox_time.Name = "textBox_time";
+            this.textBox_time.ReadOnly = true;
+            resources.ApplyResources(this.textBox_type, "textBox_type");
+            this.textBox_type.Name = "textBox_type";
+            this.textBox_type.ReadOnly = true;
+            resources.ApplyResources(this.textBox_id, "textBox_id");
+            this.textBox_id.Name = "textBox_id";
+            this.textBox_id.ReadOnly = true;
+            // 
+            // textBox_desc
+            // 
+            this.textBox_desc.Multiline = true;
+            this.textBox_desc.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            resources.ApplyResources(this.textBox_desc, "textBox_desc");
+            this.textBox_desc.Name = "textBox_desc";
+            this.textBox_desc.ReadOnly = true;
+            // 
+            // button_close
+            // 
+            this.button_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            resources.ApplyResources(this.button_close, "button_close");
+            this.button_close.Name = "button_close";
+            this.button_close.UseVisualStyleBackColor = true;
+            this.button_close.Click += new System.EventHandler(this.button_close_Click);
+            // 
+            // fm_evtdlg
+            // 
+            this.AcceptButton = this.button_close;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.button_close;
+            this.Controls.Add(this.button_close);
+            this.Controls.Add(this.textBox_desc);
+            this.Controls.Add(this.label_desc);
+            this.Controls.Add(this.textBox_id);
+            this.Controls.Add(this.label_id);
+            this.Controls.Add(this.textBox_type);
+            this.Controls.Add(this.label_type);
+            this.Controls.Add(this.textBox_time);
+            this.Controls.Add(this.label_time);
+            this.Controls.Add(this.textBox_date);
+            this.Controls.Add(this.label_date);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "fm_evtdlg";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label_date;
+        private System.Windows.Forms.Label label_time;
+        private System.Windows.Forms.Label label_type;
+        private System.Windows.Forms.Label label_id;
+        private System.Windows.Forms.Label label_desc;
+        public System.Windows.Forms.TextBox textBox_date;
+        public System.Windows.Forms.TextBox textBox_time;
+        public System.Windows.Forms.TextBox textBox_type;
+        public System.Windows.Forms.TextBox textBox_id;
+        public System.Windows.Forms.TextBox textBox_desc;
+        private System.Windows.Forms.Button button_close;
+    }
 }

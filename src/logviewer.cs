@@ -460,6 +460,20 @@ namespace edam_logviewer
         }
     }
 
+    public partial class fm_evtdlg : Form
+    {
+        public fm_evtdlg(fm_logviewer owner)
+        {
+            InitializeComponent();
+            Owner = owner;
+        }
+
+        private void button_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
