@@ -474,6 +474,30 @@ namespace edam_logviewer
         }
     }
 
+    static class msg_system
+    {
+        // Shows the message for code in an error box captioned with the viewer's name, with the
+        // code and the caller's detail under it.
+        public static void msg_box(int code, string detail)
+        {
+            ResourceManager log_res = new ResourceManager(typeof(logview_res));
+            string mess;
+            switch (code)
+            {
+                case 6000:
+                    mess = log_res.GetString("ERR_START_LOGVIEW");
+                    break;
+                case 6002:
+                    mess = log_res.GetString("ERR_GET_LOGINFO");
+                    break;
+                default:
+                    mess = log_res.GetString("ERR_UNEXPRECTED");
+                    break;
+            }
+            MessageBox.Show(mess + "\n\n" + code + "\n" + detail, log_res.GetString("APP_NAME"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
