@@ -77,11 +77,12 @@ namespace edam_logviewer
                             sr = new StreamReader(bs);
                             break;
                         }
-                        catch (FileLoadException fe)
+                        catch (IOException fe)
                         {
-                            // A FileLoadException is retried up to 100 times, 10 ms apart, which
-                            // is about one second in all. Any other exception goes straight to the
-                            // outer catch.
+                            // An IOException, such as the sharing violation of a file the server
+                            // holds locked, is retried up to 100 times, 10 ms apart, which is about
+                            // one second in all. Any other exception goes straight to the outer
+                            // catch.
                             System.Threading.Thread.Sleep(10);
                             retry++;
                             if (retry < 100)
@@ -113,9 +114,9 @@ namespace edam_logviewer
                         byte[] bytes = System.Text.Encoding.UTF8.GetBytes(line); 
                         i += bytes.GetLength(0);
                         // The count is the UTF-8 bytes of each line without its line break, so it
-                        // runs behind i_max. An empty file yields no lines, so a zero i_max is
-                        // never divided by.
-                        progress = (int)((100 * i) / i_max);
+                        // runs behind i_max. A file that was empty when i_max was taken but has
+                        // lines by now counts as read in full.
+                        progress = i_max > 0 ? (int)((100 * i) / i_max) : 100;
                         // The writer may append after i_max was taken, so the ratio can pass 100.
                         // Setting a ProgressBar value above its maximum throws, hence the clamp.
                         if (progress > 100)

@@ -97,6 +97,20 @@ namespace edam_logviewer.Tests
                 File.AppendAllText(Path.Combine(root, "server", "raid.log"), "2026/12/03,09:00:00,srv,0x40000003,Third.\n");
                 f.listView_logviewer.ContextMenuStrip.Items[0].PerformClick();
                 Assert.Equal("Third.", f.listView_logviewer.Items[0].SubItems[4].Text);
+
+                // The server holds the file locked for a moment: the read waits for it. Were the
+                // lock not retried, message 6002 would wait for OK; the closer makes that a failure.
+                string log = Path.Combine(root, "server", "raid.log");
+                File.AppendAllText(log, "2026/12/04,09:00:00,srv,0x40000004,Fourth.\n");
+                using (var held = new FileStream(log, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                using (new System.Threading.Timer(_ => held.Dispose(), null, 300, -1))
+                using (var closer = new Timer { Interval = 100, Enabled = true })
+                {
+                    closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList().ForEach(b => b.Close());
+                    f.refleshRToolStripMenuItem.PerformClick();
+                }
+                Assert.False(f.IsDisposed);
+                Assert.Equal("Fourth.", f.listView_logviewer.Items[0].SubItems[4].Text);
             }
         }
 
