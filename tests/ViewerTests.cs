@@ -45,6 +45,9 @@ namespace edam_logviewer.Tests
         static void Raise(Control c, string method, EventArgs e) =>
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
+        // Mono's message box is a form of its own.
+        static Form[] MessageBoxes() => Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray();
+
         static void Select(ListView lv, int index)
         {
             lv.SelectedIndices.Clear();
@@ -106,7 +109,7 @@ namespace edam_logviewer.Tests
                 using (new System.Threading.Timer(_ => held.Dispose(), null, 300, -1))
                 using (var closer = new Timer { Interval = 100, Enabled = true })
                 {
-                    closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList().ForEach(b => b.Close());
+                    closer.Tick += (s, e) => Array.ForEach(MessageBoxes(), b => b.Close());
                     f.refleshRToolStripMenuItem.PerformClick();
                 }
                 Assert.False(f.IsDisposed);
@@ -224,8 +227,8 @@ namespace edam_logviewer.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // Mono's message box is a form of its own; its text is read and it is closed as OK would.
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
+                // The message box's text is read and it is closed as OK would.
+                foreach (Form box in MessageBoxes())
                 {
                     shown = box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     box.Close();
