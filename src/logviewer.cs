@@ -111,8 +111,7 @@ namespace edam_logviewer
                 {
                     while ((line = sr.ReadLine()) != null)
                     {
-                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(line); 
-                        i += bytes.GetLength(0);
+                        i += System.Text.Encoding.UTF8.GetByteCount(line);
                         // The count is the UTF-8 bytes of each line without its line break, so it
                         // runs behind i_max. A file that was empty when i_max was taken but has
                         // lines by now counts as read in full.
@@ -182,9 +181,7 @@ namespace edam_logviewer
                             // The order here sets the column order: 0 type, 1 date, 2 time, 3 id,
                             // 4 description. The SubItems indexes in the details code depend on
                             // it.
-                            string[] str_tmp = new string[] { spl_type, spl_date, spl_time, spl_id, spl_desc };
-
-                            lvi.Add(new ListViewItem(str_tmp, spl_img_id)); ;
+                            lvi.Add(new ListViewItem(new string[] { spl_type, spl_date, spl_time, spl_id, spl_desc }, spl_img_id));
                         }
                     }
                 }
