@@ -341,7 +341,7 @@ namespace edam_logviewer
                 }
                 else if (mark_menu_position == 2)
                 {
-                    contextMenuStrip.Show(listView_logviewer, p);
+                    contextMenuStrip.Show(listView_logviewer, menu_point);
                 }
                 else
                 {
@@ -379,7 +379,7 @@ namespace edam_logviewer
 
         private bool menu_showing = false;
 
-        private Point p;
+        private Point menu_point;
 
         public void create_prop()
         {
@@ -406,8 +406,9 @@ namespace edam_logviewer
         {
             if (e.Button == MouseButtons.Right)
             {
-                // Client coordinates of the list, which is the frame Show(listView, p) expects.
-                p = new Point(e.X, e.Y);
+                // Client coordinates of the list, which is the frame Show(listView, menu_point)
+                // expects.
+                menu_point = new Point(e.X, e.Y);
                 mark_menu_position = 2;
             }
         }
