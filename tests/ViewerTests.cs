@@ -92,18 +92,18 @@ namespace edam_logviewer.Tests
         {
             using (var f = Open("2026/12/01,09:00:00,srv,0x40000001,First."))
             {
-                File.AppendAllText(Path.Combine(root, "server", "raid.log"), "2026/12/02,09:00:00,srv,0x40000002,Second.\n");
+                string log = Path.Combine(root, "server", "raid.log");
+                File.AppendAllText(log, "2026/12/02,09:00:00,srv,0x40000002,Second.\n");
                 f.refleshRToolStripMenuItem.PerformClick();
                 Assert.Equal(2, f.listView_logviewer.VirtualListSize);
                 Assert.Equal("Second.", f.listView_logviewer.Items[0].SubItems[4].Text);
 
-                File.AppendAllText(Path.Combine(root, "server", "raid.log"), "2026/12/03,09:00:00,srv,0x40000003,Third.\n");
+                File.AppendAllText(log, "2026/12/03,09:00:00,srv,0x40000003,Third.\n");
                 f.listView_logviewer.ContextMenuStrip.Items[0].PerformClick();
                 Assert.Equal("Third.", f.listView_logviewer.Items[0].SubItems[4].Text);
 
                 // The server holds the file locked for a moment: the read waits for it. Were the
                 // lock not retried, message 6002 would wait for OK; the closer makes that a failure.
-                string log = Path.Combine(root, "server", "raid.log");
                 File.AppendAllText(log, "2026/12/04,09:00:00,srv,0x40000004,Fourth.\n");
                 using (var held = new FileStream(log, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                 using (new System.Threading.Timer(_ => held.Dispose(), null, 300, -1))
